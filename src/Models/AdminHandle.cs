@@ -1,0 +1,16 @@
+using System;
+using System.Configuration;
+
+namespace MvcApplication1.Models
+{
+    public class AdminHandle : IAdminHandle
+    {
+        /// <summary>
+        /// True only for the administrator's email and password, kept in the appSettings of Web.config.
+        /// </summary>
+        public Boolean loginVerify(String e, String p)
+        {
+            return e == ConfigurationManager.AppSettings["AdminEmail"] && p == ConfigurationManager.AppSettings["AdminPassword"];
+        }
+    }
+}

@@ -1,0 +1,28 @@
+namespace MvcApplication1.Models
+{
+    using System;
+
+    public partial class MP_DB_AH1
+    {
+        /// <summary>
+        /// Keyed by the owning patient's id, giving at most one row per patient.
+        /// </summary>
+        public int PatientId { get; set; }
+        public Nullable<int> ah_0 { get; set; }
+        public Nullable<int> ah_1 { get; set; }
+        public Nullable<int> ah_2 { get; set; }
+        public Nullable<int> ah_3 { get; set; }
+        public Nullable<int> ah_4 { get; set; }
+        public Nullable<int> ah_5 { get; set; }
+        /// <summary>
+        /// The integer items may be null; only the last item is free text.
+        /// </summary>
+        public string ah_6 { get; set; }
+
+        /// <summary>
+        /// Ignored in JSON to stop a reference loop through Patient.
+        /// </summary>
+        [Newtonsoft.Json.JsonIgnoreAttribute]
+        public virtual Patient Patient { get; set; }
+    }
+}
