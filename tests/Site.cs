@@ -2,6 +2,8 @@ using System;
 using System.Net;
 using System.Net.Http;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace MvcApplication1.Tests
 {
     /// <summary>The running site (./run.sh), as a browser reaches it: with a cookie jar, following no redirect by itself.</summary>
