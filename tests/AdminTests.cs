@@ -68,6 +68,9 @@ namespace MvcApplication1.Tests
             var browser = Site.Browser();
             AssertRedirect(await browser.GetAsync("/"), "/Account/login");
             AssertRedirect(await browser.GetAsync("Doctor/Doctors"), "/Account/login");
+            AssertRedirect(await Post(browser, "Doctor/AddDr", "Name", "Dr Nobody"), "/Account/login");
+            AssertRedirect(await Post(browser, "Doctor/EditDr", "Id", "1", "Name", "Dr Nobody"), "/Account/login");
+            AssertRedirect(await browser.GetAsync("Doctor/DelDr/1"), "/Account/login");
         }
 
         [Fact]

@@ -23,23 +23,31 @@ namespace MvcApplication1.Controllers
 
         public ActionResult AddDoctor()
         {
+            if (Session["admin"] == null)
+                return RedirectToAction("login", "Account");
             return View();
         }
 
         public ActionResult EditDoctor(int id)
         {
+            if (Session["admin"] == null)
+                return RedirectToAction("login", "Account");
             return View(dh.GetDrbyId(id));
         }
 
         // post
         public ActionResult EditDr(Doctor d)
         {
+            if (Session["admin"] == null)
+                return RedirectToAction("login", "Account");
             dh.editDr(d);
             return RedirectToAction("Doctors", "Doctor");
         }
 
         public ActionResult DelDr(int id)
         {
+            if (Session["admin"] == null)
+                return RedirectToAction("login", "Account");
             dh.delDr(id);
             return RedirectToAction("Doctors", "Doctor");
         }
@@ -47,6 +55,8 @@ namespace MvcApplication1.Controllers
         // post
         public ActionResult AddDr(Doctor d)
         {
+            if (Session["admin"] == null)
+                return RedirectToAction("login", "Account");
             dh.addDr(d);
             return RedirectToAction("Doctors", "Doctor");
         }
