@@ -29,6 +29,9 @@ fi
 psql_admin() { su postgres -c "psql -tAc \"$1\""; }
 [ "$(psql_admin "SELECT 1 FROM pg_roles WHERE rolname = 'mars'")" = 1 ] || psql_admin "CREATE ROLE mars LOGIN PASSWORD 'mars'"
 [ "$(psql_admin "SELECT 1 FROM pg_database WHERE datname = 'mars'")" = 1 ] || psql_admin "CREATE DATABASE mars OWNER mars"
+# Phone numbers were integer columns before: a database made then keeps its numbers as text.
+PGPASSWORD=mars psql -q -h 127.0.0.1 -U mars -d mars -c 'ALTER TABLE IF EXISTS "MP_DB_EC" ALTER "Home_Phone_EC" TYPE text, ALTER "Mob_EC" TYPE text;
+    ALTER TABLE IF EXISTS "MP_DB_PD" ALTER "Home_Phone_PD" TYPE text, ALTER "Mob_PD" TYPE text'
 
 dotnet build src/MvcApplication1.csproj -nologo -v q
 

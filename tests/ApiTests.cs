@@ -106,9 +106,17 @@ namespace MvcApplication1.Tests
         }
 
         [Fact]
-        public Task EmergencyContactRoundTrip()
+        public async Task EmergencyContactRoundTrip()
         {
-            return RoundTrip("emergencycontactsapi", "emergencycontact", "", new[] { "Home_Phone_EC", "Mob_EC" }, "Name_EC", "Address_EC", "Relation_EC");
+            await RoundTrip("emergencycontactsapi", "emergencycontact", "", new string[0], "Name_EC", "Address_EC", "Relation_EC", "Home_Phone_EC", "Mob_EC");
+
+            // a number with a leading zero, and a mobile number longer than an int holds
+            int patient = NewPatient();
+            await Send(HttpMethod.Post, "api/emergencycontactsapi/postemergencycontact",
+                new JsonObject { ["PatientId"] = patient, ["Home_Phone_EC"] = "0421234567", ["Mob_EC"] = "03001234567" });
+            var contact = await Get($"api/emergencycontactsapi/getemergencycontactbypatientId?PatientId={patient}");
+            Assert.Equal("0421234567", (string)contact["Home_Phone_EC"]);
+            Assert.Equal("03001234567", (string)contact["Mob_EC"]);
         }
 
         [Fact]

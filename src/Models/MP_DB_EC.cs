@@ -12,10 +12,10 @@ namespace MvcApplication1.Models
         public string Name_EC { get; set; }
         public string Address_EC { get; set; }
         /// <summary>
-        /// Phone numbers held as int lose leading zeros and cannot exceed 2147483647.
+        /// Phone numbers are kept as text, so leading zeros and long numbers stay whole.
         /// </summary>
-        public Nullable<int> Home_Phone_EC { get; set; }
-        public Nullable<int> Mob_EC { get; set; }
+        public string Home_Phone_EC { get; set; }
+        public string Mob_EC { get; set; }
         public string Relation_EC { get; set; }
     
         /// <summary>

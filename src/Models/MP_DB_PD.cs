@@ -12,10 +12,10 @@ namespace MvcApplication1.Models
         public string Name_PD { get; set; }
         public string Address_PD { get; set; }
         /// <summary>
-        /// As int, phone numbers lose leading zeros and are capped at 2147483647.
+        /// Phone numbers are kept as text, so leading zeros and long numbers stay whole.
         /// </summary>
-        public Nullable<int> Home_Phone_PD { get; set; }
-        public Nullable<int> Mob_PD { get; set; }
+        public string Home_Phone_PD { get; set; }
+        public string Mob_PD { get; set; }
         /// <summary>
         /// Date of birth is kept as a string, so it is not checked as a date.
         /// </summary>
