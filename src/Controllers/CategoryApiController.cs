@@ -63,5 +63,12 @@ namespace MvcApplication1.Controllers
         {
             return db.Categories.ToList();
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                db.Dispose();
+            base.Dispose(disposing);
+        }
     }
 }

@@ -49,5 +49,12 @@ namespace MvcApplication1.Controllers
             var a = db.MP_DB_EC.Find(PatientId);
             return a;
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                db.Dispose();
+            base.Dispose(disposing);
+        }
     }
 }

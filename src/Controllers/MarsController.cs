@@ -35,5 +35,12 @@ namespace MvcApplication1.Controllers
             db.Doctors.Add(d);
             db.SaveChanges();
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                db.Dispose();
+            base.Dispose(disposing);
+        }
     }
 }

@@ -238,5 +238,11 @@ namespace MvcApplication1.Controllers
 
 
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                db.Dispose();
+            base.Dispose(disposing);
+        }
     }
 }
