@@ -21,7 +21,7 @@ namespace MvcApplication1.Controllers
         }
 
         //post
-        [HttpPostAttribute]
+        [HttpPost]
         public ActionResult loginverify(string username, string password)
         {
             if(ah.loginVerify(username, password))

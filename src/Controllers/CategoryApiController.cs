@@ -24,7 +24,7 @@ namespace MvcApplication1.Controllers
 
         // post
         [AttributeRouting.Web.Mvc.Route("api/Categoryapi/postcategory")]
-        [HttpPostAttribute]
+        [HttpPost]
         public object PostCategory(string Name, int PatientId)
         {
             var c = new Category();
@@ -37,7 +37,7 @@ namespace MvcApplication1.Controllers
 
         // update
         [AttributeRouting.Web.Mvc.Route("api/Categoryapi/updatecategory")]
-        [HttpPostAttribute]
+        [HttpPost]
         public void UpdateCategory(Category c)
         {
             var a = db.Categories.Find(c.CategoryId);

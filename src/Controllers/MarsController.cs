@@ -29,7 +29,7 @@ namespace MvcApplication1.Controllers
         }
 
         [AttributeRouting.Web.Mvc.Route("api/mars/post")]
-        [HttpPostAttribute]
+        [HttpPost]
         public void post(Doctor d)
         {
             db.Doctors.Add(d);

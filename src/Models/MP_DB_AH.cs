@@ -1,6 +1,7 @@
 namespace MvcApplication1.Models
 {
     using System;
+    using Newtonsoft.Json;
 
     public partial class MP_DB_AH
     {
@@ -14,7 +15,7 @@ namespace MvcApplication1.Models
         /// <summary>
         /// Ignored in JSON to stop a reference loop through Patient.
         /// </summary>
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
         public virtual Patient Patient { get; set; }
     }
 }

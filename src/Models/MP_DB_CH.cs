@@ -1,5 +1,7 @@
 namespace MvcApplication1.Models
 {
+    using Newtonsoft.Json;
+
     public partial class MP_DB_CH
     {
         /// <summary>
@@ -7,7 +9,7 @@ namespace MvcApplication1.Models
         /// </summary>
         public int PatientId { get; set; }
 
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
         public virtual Patient Patient { get; set; }
     }
 }

@@ -1,6 +1,7 @@
 namespace MvcApplication1.Models
 {
     using System;
+    using Newtonsoft.Json;
     
     public partial class MP_DB_CH3
     {
@@ -31,7 +32,7 @@ namespace MvcApplication1.Models
         /// Ignored in JSON so serialising this row doesn't walk back into Patient and loop through
         /// its navigation properties.
         /// </summary>
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
     
         public virtual Patient Patient { get; set; }
     }

@@ -1,6 +1,7 @@
 namespace MvcApplication1.Models
 {
     using System;
+    using Newtonsoft.Json;
     
     public partial class MP_DB_CH4
     {
@@ -30,7 +31,7 @@ namespace MvcApplication1.Models
         /// <summary>
         /// Ignored in JSON so serialising this row doesn't loop back through Patient.
         /// </summary>
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
     
         public virtual Patient Patient { get; set; }
     }

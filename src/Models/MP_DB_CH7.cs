@@ -20,7 +20,7 @@ namespace MvcApplication1.Models
         /// <summary>
         /// Ignored in JSON to avoid looping back through Patient.
         /// </summary>
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
     
         public virtual Patient Patient { get; set; }
     }

@@ -24,7 +24,7 @@ namespace MvcApplication1.Models
         /// <summary>
         /// Ignored in JSON so serialising this row doesn't loop back through Patient.
         /// </summary>
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
     
         public virtual Patient Patient { get; set; }
     }

@@ -23,7 +23,7 @@ namespace MvcApplication1.Models
         /// <summary>
         /// Ignored in JSON to stop a reference loop through Patient.
         /// </summary>
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
     
         public virtual Patient Patient { get; set; }
     }

@@ -28,7 +28,7 @@ namespace MvcApplication1.Models
         /// <summary>
         /// Ignored in JSON so the row can be serialised without looping back through Patient.
         /// </summary>
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
         public virtual Patient Patient { get; set; }
     }
 }

@@ -51,7 +51,7 @@ namespace MvcApplication1.Models
         /// Ignored in JSON so serialising this row doesn't walk back into Patient and its other
         /// rows.
         /// </summary>
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
         public virtual Patient Patient { get; set; }
     }
 }

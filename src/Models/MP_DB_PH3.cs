@@ -36,7 +36,7 @@ namespace MvcApplication1.Models
         /// <summary>
         /// Ignored in JSON so the row serialises without looping back through Patient.
         /// </summary>
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
         public virtual Patient Patient { get; set; }
     }
 }

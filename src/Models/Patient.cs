@@ -31,56 +31,56 @@ namespace MvcApplication1.Models
         /// Every navigation property is ignored in JSON, so a serialised patient carries only its
         /// id, picture, name and user id. The questionnaires have to be fetched separately.
         /// </summary>
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
         public virtual ICollection<Category> Categories { get; set; }
 
         /// <summary>
         /// Each of these one-to-one rows may be null until that form has been saved for the
         /// patient.
         /// </summary>
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
         public virtual MP_DB_AH MP_DB_AH { get; set; }
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
         public virtual MP_DB_AH1 MP_DB_AH1 { get; set; }
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
         public virtual MP_DB_CH MP_DB_CH { get; set; }
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
         public virtual MP_DB_CH1 MP_DB_CH1 { get; set; }
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
         public virtual MP_DB_CH10 MP_DB_CH10 { get; set; }
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
         public virtual MP_DB_CH2 MP_DB_CH2 { get; set; }
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
         public virtual MP_DB_CH3 MP_DB_CH3 { get; set; }
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
         public virtual MP_DB_CH4 MP_DB_CH4 { get; set; }
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
         public virtual MP_DB_CH5 MP_DB_CH5 { get; set; }
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
         public virtual MP_DB_CH6 MP_DB_CH6 { get; set; }
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
         public virtual MP_DB_CH7 MP_DB_CH7 { get; set; }
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
         public virtual MP_DB_CH8 MP_DB_CH8 { get; set; }
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
         public virtual MP_DB_CH9 MP_DB_CH9 { get; set; }
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
         public virtual MP_DB_EC MP_DB_EC { get; set; }
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
         public virtual MP_DB_PD MP_DB_PD { get; set; }
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
         public virtual MP_DB_PH MP_DB_PH { get; set; }
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
         public virtual MP_DB_PH1 MP_DB_PH1 { get; set; }
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
         public virtual MP_DB_PH2 MP_DB_PH2 { get; set; }
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
         public virtual MP_DB_PH3 MP_DB_PH3 { get; set; }
 
         /// <summary>
         /// Ignored in JSON, which also breaks the User to Patients to User loop.
         /// </summary>
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
         public virtual User User { get; set; }
     }
 }

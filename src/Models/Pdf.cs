@@ -22,7 +22,7 @@ namespace MvcApplication1.Models
         /// <summary>
         /// Ignored in JSON to avoid looping back through Record and its Pdfs.
         /// </summary>
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
         public virtual Record Record { get; set; }
     }
 }

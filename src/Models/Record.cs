@@ -30,13 +30,13 @@ namespace MvcApplication1.Models
         /// <summary>
         /// Ignored in JSON so a serialised record carries only CatergoryId, not the category.
         /// </summary>
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
         public virtual Category Category { get; set; }
 
         /// <summary>
         /// Ignored in JSON, so the PDF bytes never go out with a serialised record.
         /// </summary>
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
         public virtual ICollection<Pdf> Pdfs { get; set; }
     }
 }

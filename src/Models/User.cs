@@ -20,7 +20,7 @@ namespace MvcApplication1.Models
         /// <summary>
         /// Ignored in JSON, so a serialised user omits its patients and avoids a reference loop.
         /// </summary>
-        [Newtonsoft.Json.JsonIgnoreAttribute]
+        [JsonIgnore]
         public virtual ICollection<Patient> Patients { get; set; }
     }
 }
