@@ -43,8 +43,7 @@ namespace MvcApplication1.Controllers
         [AttributeRouting.Web.Mvc.Route("api/additionalhistorysapi/getadditionalhistorybypatientId")]
         public MP_DB_AH GetAdditionalHistoryByPatientId(int PatientId)
         {
-            var a = db.MP_DB_AH.Find(PatientId);
-            return a;
+            return db.MP_DB_AH.Find(PatientId);
         }
 
         // -----------------------------------------------------------
@@ -86,8 +85,7 @@ namespace MvcApplication1.Controllers
         [AttributeRouting.Web.Mvc.Route("api/additionalhistorysapi/getadditionalhistorybypatientIdone")]
         public MP_DB_AH1 GetAdditionalHistoryByPatientIdOne(int PatientId)
         {
-            var a = db.MP_DB_AH1.Find(PatientId);
-            return a;
+            return db.MP_DB_AH1.Find(PatientId);
         }
 
 

@@ -18,8 +18,7 @@ namespace MvcApplication1.Controllers
         [AcceptVerbs("GET", "POST")]
         public List<Category> GetCategoryByPatientId(int PatientId)
         {
-            var c = (db.Categories.Where(x => x.PatientId == PatientId));
-            return c.ToList();
+            return db.Categories.Where(x => x.PatientId == PatientId).ToList();
         }
 
         // post

@@ -46,8 +46,7 @@ namespace MvcApplication1.Controllers
         // get via patientId
         public MP_DB_EC GetEmergencyContactByPatientId(int PatientId)
         {
-            var a = db.MP_DB_EC.Find(PatientId);
-            return a;
+            return db.MP_DB_EC.Find(PatientId);
         }
 
         protected override void Dispose(bool disposing)

@@ -53,8 +53,7 @@ namespace MvcApplication1.Controllers
         [AttributeRouting.Web.Mvc.Route("api/pasthistorysapi/getpasthistorybypatientId")]
         public MP_DB_PH GetPastHistoryByPatientId(int PatientId)
         {
-            var a = db.MP_DB_PH.Find(PatientId);
-            return a;
+            return db.MP_DB_PH.Find(PatientId);
         }
 
         //---------------------------------
@@ -122,8 +121,7 @@ namespace MvcApplication1.Controllers
         [AttributeRouting.Web.Mvc.Route("api/pasthistorysapi/getpasthistorybypatientIdone")]
         public MP_DB_PH1 GetPastHistoryByPatientIdOne(int PatientId)
         {
-            var a = db.MP_DB_PH1.Find(PatientId);
-            return a;
+            return db.MP_DB_PH1.Find(PatientId);
         }
 
         //---------------------------------
@@ -177,8 +175,7 @@ namespace MvcApplication1.Controllers
         [AttributeRouting.Web.Mvc.Route("api/pasthistorysapi/getpasthistorybypatientIdtwo")]
         public MP_DB_PH2 GetPastHistoryByPatientIdTwo(int PatientId)
         {
-            var a = db.MP_DB_PH2.Find(PatientId);
-            return a;
+            return db.MP_DB_PH2.Find(PatientId);
         }
 
         //---------------------------------
@@ -232,8 +229,7 @@ namespace MvcApplication1.Controllers
         [AttributeRouting.Web.Mvc.Route("api/pasthistorysapi/getpasthistorybypatientIdthree")]
         public MP_DB_PH3 GetPastHistoryByPatientIdThree(int PatientId)
         {
-            var a = db.MP_DB_PH3.Find(PatientId);
-            return a;
+            return db.MP_DB_PH3.Find(PatientId);
         }
 
 
