@@ -8,9 +8,9 @@ namespace MvcApplication1.Models
         /// <summary>
         /// True only for the administrator's email and password, kept in the appSettings of Web.config.
         /// </summary>
-        public Boolean loginVerify(String e, String p)
+        public Boolean loginVerify(String email, String password)
         {
-            return e == ConfigurationManager.AppSettings["AdminEmail"] && p == ConfigurationManager.AppSettings["AdminPassword"];
+            return email == ConfigurationManager.AppSettings["AdminEmail"] && password == ConfigurationManager.AppSettings["AdminPassword"];
         }
     }
 }

@@ -6,8 +6,8 @@ namespace MvcApplication1.Models
     public interface IAdminHandle
     {
         /// <summary>
-        /// Returns whether the pair e and p passes the login check.
+        /// Returns whether the pair email and password passes the login check.
         /// </summary>
-        Boolean loginVerify(String e, String p);
+        Boolean loginVerify(String email, String password);
     }
 }
